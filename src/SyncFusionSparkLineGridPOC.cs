@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -40,7 +41,7 @@ namespace SyncFusionSparkLineGridPOC
                 ordersList = generateRowData(Convert.ToString(j));
                 m_OrdersPointVisibility.AllOrders.Add(ordersList);
             }
-            MySFGrid.ItemsSource = m_OrdersPointVisibility.AllOrders;
+            MySFGrid.ItemsSource = m_OrdersPointVisibility.AllOrders.SelectMany(orders => orders);
         }
         public void GenerateSFSparkLineColumn()
         {
@@ -57,6 +58,9 @@ namespace SyncFusionSparkLineGridPOC
             FrameworkElementFactory grid2 = new FrameworkElementFactory(typeof(SfLineSparkline));
             Binding btam2 = new Binding { Path = new PropertyPath("Orders") };
             grid2.SetValue(SfLineSparkline.ItemsSourceProperty, btam2);
+            grid2.SetValue(SfLineSparkline.MarkerVisibilityProperty, sparkline2.MarkerVisibility);
+            grid2.SetValue(SfLineSparkline.YBindingPathProperty, sparkline2.YBindingPath);
+            grid2.SetValue(SfLineSparkline.XBindingPathProperty, sparkline2.XBindingPath);
             template.VisualTree = grid2;
             dynamicColumn.CellTemplate = template;
             MySFGrid.Columns.Add(dynamicColumn);
