@@ -30,6 +30,8 @@ namespace SyncFusionSparkLineGridPOC
     }
     public partial class MainWindow : Window
     {
+        private Random random = new Random();
+
         public MainWindow()
         {
             InitializeComponent();
@@ -68,7 +70,6 @@ namespace SyncFusionSparkLineGridPOC
         public List<Order> generateRowData(string key)
         {
             List<Order> m_orders = new List<Order>();
-            Random random = new Random();
             for (int i = 0; i < 19; i++)
             {
                 Order orderInfo = new Order();
