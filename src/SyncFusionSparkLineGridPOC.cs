@@ -52,7 +52,6 @@ namespace SyncFusionSparkLineGridPOC
                 MappingName = "CvDataPoint",
                 Width = 250
             };
-            var grd = new Grid();
             var sparkline2 = new SfLineSparkline { MarkerVisibility = Visibility.Visible };
             sparkline2.YBindingPath = "CvDataPoint";
             sparkline2.XBindingPath = "MvfvDataPoint";
