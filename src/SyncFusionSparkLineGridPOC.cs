@@ -52,17 +52,17 @@ namespace SyncFusionSparkLineGridPOC
                 MappingName = "CvDataPoint",
                 Width = 250
             };
-            var sparkline2 = new SfLineSparkline { MarkerVisibility = Visibility.Visible };
-            sparkline2.YBindingPath = "CvDataPoint";
-            sparkline2.XBindingPath = "MvfvDataPoint";
+            var sparkline = new SfLineSparkline { MarkerVisibility = Visibility.Visible };
+            sparkline.YBindingPath = "CvDataPoint";
+            sparkline.XBindingPath = "MvfvDataPoint";
             DataTemplate template = new DataTemplate();
-            FrameworkElementFactory grid2 = new FrameworkElementFactory(typeof(SfLineSparkline));
-            Binding btam2 = new Binding { Path = new PropertyPath("Orders") };
-            grid2.SetValue(SfLineSparkline.ItemsSourceProperty, btam2);
-            grid2.SetValue(SfLineSparkline.MarkerVisibilityProperty, sparkline2.MarkerVisibility);
-            grid2.SetValue(SfLineSparkline.YBindingPathProperty, sparkline2.YBindingPath);
-            grid2.SetValue(SfLineSparkline.XBindingPathProperty, sparkline2.XBindingPath);
-            template.VisualTree = grid2;
+            FrameworkElementFactory sparklineFactory = new FrameworkElementFactory(typeof(SfLineSparkline));
+            Binding ordersBinding = new Binding { Path = new PropertyPath("Orders") };
+            sparklineFactory.SetValue(SfLineSparkline.ItemsSourceProperty, ordersBinding);
+            sparklineFactory.SetValue(SfLineSparkline.MarkerVisibilityProperty, sparkline.MarkerVisibility);
+            sparklineFactory.SetValue(SfLineSparkline.YBindingPathProperty, sparkline.YBindingPath);
+            sparklineFactory.SetValue(SfLineSparkline.XBindingPathProperty, sparkline.XBindingPath);
+            template.VisualTree = sparklineFactory;
             dynamicColumn.CellTemplate = template;
             MySFGrid.Columns.Add(dynamicColumn);
         }
