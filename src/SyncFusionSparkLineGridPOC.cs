@@ -35,15 +35,15 @@ namespace SyncFusionSparkLineGridPOC
         public MainWindow()
         {
             InitializeComponent();
-            Orders m_OrdersPointVisibility = new Orders();
+            Orders orders = new Orders();
             List<Order> ordersList = new List<Order>();
             for (int j = 0; j < 105; j++)
             {
                 GenerateSFSparkLineColumn();
                 ordersList = generateRowData(Convert.ToString(j));
-                m_OrdersPointVisibility.AllOrders.Add(ordersList);
+                orders.AllOrders.Add(ordersList);
             }
-            MySFGrid.ItemsSource = m_OrdersPointVisibility.AllOrders.SelectMany(orders => orders);
+            MySFGrid.ItemsSource = orders.AllOrders.SelectMany(rowOrders => rowOrders);
         }
         public void GenerateSFSparkLineColumn()
         {
